@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class MKrygAnim : MonoBehaviour {
+	public static bool x = true;
+	public float speed;
+
+	// Use this for initialization
+	void Start () {}
+
+	// Update is called once per frame
+	void Update () {
+		if (x) {
+			transform.Rotate(new Vector3(0, 0, speed * Time.deltaTime));
+		}
+	}
+}
