@@ -97,6 +97,11 @@ namespace UnityEngine
 			return (T)components.Find(c => c is T);
 		}
 
+		public T[] GetComponents<T>() where T : Component
+		{
+			return components.FindAll(c => c is T).ConvertAll(c => (T)c).ToArray();
+		}
+
 		// Calls the method of that name, whatever its access, on every script of the object.
 		public void SendMessage(string methodName)
 		{
