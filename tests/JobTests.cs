@@ -82,7 +82,7 @@ public class JobTests : App
 
 			Run("click " + sprites[i], "frames 1");
 			Assert.True(this[models[i]].activeSelf);
-			Assert.Single(new[] { "Sedan", "Hatchback", "Universal", "Suv" }.Where(m => this[m].activeSelf));
+			Assert.Single(new[] { "Sedan", "Hatchback", "Universal", "Suv" }, m => this[m].activeSelf);
 			Assert.Equal(220, this[models[i]].transform.rotation.eulerAngles.y);
 			Assert.Equal(new Color(0, 0.5f, 0, 1), this[sprites[i] + "Text"].guiText.color);
 			Assert.False(this[sprites[i]].guiTexture.enabled);
