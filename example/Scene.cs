@@ -7,9 +7,9 @@ using UnityEngine;
 
 public class Scene
 {
-	public static readonly string[] marks = { "BMW", "Kia", "Audi", "Infiniti", "Citroen", "Nissan", "Mercedes" };
-	public static readonly string[] models = { "X5", "Rio", "Golf", "Camry" };
-	public static readonly string[] panels = { "kapot", "pervodkrylo", "perpaskrylo", "perbamper", "voddverb", "pasdverb",
+	static readonly string[] marks = { "BMW", "Kia", "Audi", "Infiniti", "Citroen", "Nissan", "Mercedes" };
+	static readonly string[] models = { "X5", "Rio", "Golf", "Camry" };
+	static readonly string[] panels = { "kapot", "pervodkrylo", "perpaskrylo", "perbamper", "voddverb", "pasdverb",
 		"zadvoddverb", "zadpasdverb", "zadvodkrylo", "zadpaskrylo", "bagajnik", "zadbamper", "vodstoika", "passtoika", "krysha" };
 	static readonly string[] bodies = { "sedan", "hatch", "univ", "suv" };
 	static readonly string[] modelNames = { "Sedan", "Hatchback", "Universal", "Suv" };
