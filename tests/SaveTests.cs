@@ -86,11 +86,12 @@ public class SaveTests : App
 		Assert.Equal("tex1", this["save"].guiTexture.texture.name);
 		Assert.False(this["saveVvod"].activeSelf);
 
-		foreach (var panel in Scene.PanelNames()) {
+		var panels = Scene.PanelNames().ToArray();
+		for (int i = 0; i < panels.Length; i++) {
+			var panel = panels[i];
 			foreach (var model in models) {
-				this[model].SetActive(false);
+				this[model].SetActive(model == models[i / 15]);
 			}
-			this[models[System.Array.IndexOf(bodyKeys, Key(0, panel).Split('_')[1])]].SetActive(true);
 			Run("enter " + panel, "frames 1");
 			Assert.Equal("tex2", this["save"].guiTexture.texture.name);
 			Run("enter " + panel, "frames 1");
