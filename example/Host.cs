@@ -67,11 +67,11 @@ public class Host
 			return;
 		}
 		switch (words[0]) {
-		case "click": Touch(words[1], "OnMouseDown", "OnMouseUp"); break;
-		case "down": Touch(words[1], "OnMouseDown"); break;
-		case "up": Touch(words[1], "OnMouseUp"); break;
-		case "enter": Touch(words[1], "OnMouseEnter"); break;
-		case "exit": Touch(words[1], "OnMouseExit"); break;
+		case "click": Touch(words[1], true, "OnMouseDown", "OnMouseUp"); break;
+		case "down": Touch(words[1], true, "OnMouseDown"); break;
+		case "up": Touch(words[1], false, "OnMouseUp"); break;
+		case "enter": Touch(words[1], true, "OnMouseEnter"); break;
+		case "exit": Touch(words[1], false, "OnMouseExit"); break;
 		case "frames": Frames(int.Parse(words[1])); break;
 		case "type": Type(words[1], words.Length > 2 ? words[2] : ""); break;
 		case "compass": Compass(words[1] + " " + (words.Length > 2 ? words[2] : "")); break;
@@ -81,7 +81,8 @@ public class Host
 		}
 	}
 
-	GameObject Active(string name)
+	// A new touch (down, enter) needs the object's sprite or label shown; a touch that ends (up, exit) does not.
+	GameObject Active(string name, bool newTouch = true)
 	{
 		var obj = scene[name];
 		if (obj == null) {
@@ -89,16 +90,16 @@ public class Host
 		} else if (!obj.activeSelf) {
 			Print("error: " + name + " is not active");
 			return null;
-		} else if ((obj.guiTexture != null && !obj.guiTexture.enabled) || (obj.guiText != null && !obj.guiText.enabled)) {
+		} else if (newTouch && ((obj.guiTexture != null && !obj.guiTexture.enabled) || (obj.guiText != null && !obj.guiText.enabled))) {
 			Print("error: " + name + " is hidden");
 			return null;
 		}
 		return obj;
 	}
 
-	void Touch(string name, params string[] messages)
+	void Touch(string name, bool newTouch, params string[] messages)
 	{
-		var obj = Active(name);
+		var obj = Active(name, newTouch);
 		foreach (var message in messages) {
 			if (obj != null) {
 				obj.SendMessage(message);

@@ -222,6 +222,10 @@ public class JobTests : App
 		Assert.Equal("English", this["lang"].guiText.text);
 		Assert.True(this["englishText"].activeSelf);
 		Assert.False(this["russianText"].activeSelf);
+
+		// The up arrow hid itself before its release, which still reached it: it no longer pulls the text down.
+		Run("down strelkaNiz", "frames 30", "up strelkaNiz", "frames 1");
+		Assert.Equal(0.89f, this["englishText"].transform.position.y);
 	}
 
 	[Fact]
