@@ -16,6 +16,9 @@ public class RuleTests : App
 	[InlineData(81, " 1 1 1")]
 	[InlineData(211, "2 1 1")]
 	[InlineData(250, "250")]
+	[InlineData(210, "2 10")]
+	[InlineData(201, "20 1")]
+	[InlineData(1200, "1200")]
 	public void TheFieldStrengthTurnsIntoTheDialText(int strength, string dial)
 	{
 		Run("click Nissan", "click Golf", "compass " + strength + " 0 0", "down butstart", "frames 2");

@@ -502,6 +502,21 @@ public class ButStart : MonoBehaviour {
 					Ciferblat.ciferblat=this.teslaInt.ToString();
 					this.cifer.transform.position = new Vector3(.414f,.742f,4f);			
 				}
+				else if(this.strlen==3 && this.teslaInt.ToString().Substring(0,1)!="1" && this.teslaInt.ToString().Substring(1,1)=="1" && this.teslaInt.ToString().Substring(2,1)!="1")
+				{
+					Ciferblat.ciferblat=this.teslaInt.ToString().Substring(0,1)+" "+this.teslaInt.ToString().Substring(1,1)+this.teslaInt.ToString().Substring(2,1);
+					this.cifer.transform.position = new Vector3(.414f,.742f,4f);
+				}
+				else if(this.strlen==3 && this.teslaInt.ToString().Substring(0,1)!="1" && this.teslaInt.ToString().Substring(1,1)!="1" && this.teslaInt.ToString().Substring(2,1)=="1")
+				{
+					Ciferblat.ciferblat=this.teslaInt.ToString().Substring(0,1)+this.teslaInt.ToString().Substring(1,1)+" "+this.teslaInt.ToString().Substring(2,1);
+					this.cifer.transform.position = new Vector3(.414f,.742f,4f);
+				}
+				else
+				{
+					Ciferblat.ciferblat=this.teslaInt.ToString();
+					this.cifer.transform.position = new Vector3(.414f,.742f,4f);
+				}
 			
 		}
 	}
