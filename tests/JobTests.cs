@@ -206,10 +206,17 @@ public class JobTests : App
 		Run("click langScroll");
 		Assert.False(this["scroll"].guiTexture.enabled);
 
+		// A line's height at a time: each line that scrolls off gives its place to the next, sixteen show until the stops.
+		this["strelkaNiz"].GetComponent<AboutTextNiz>().speed = 1;
+		System.Func<int, string, int> shown = (lines, language) => Enumerable.Range(1, lines).Count(i => this["stroka" + i + language].guiText.enabled);
 		Run("down strelkaNiz", "frames 3");
 		Assert.True(this["russianText"].transform.position.y > 0.46f);
 		Assert.True(this["stroka17"].guiText.enabled);
 		Assert.False(this["stroka1"].guiText.enabled);
+		for (int frame = 3; frame < 25; frame++) {
+			Run("frames 1");
+			Assert.Equal(16, shown(33, ""));
+		}
 		Run("frames 20", "up strelkaNiz", "frames 1");
 		Assert.Equal(1, this["russianText"].transform.position.y);
 		Assert.False(this["strelkaNiz"].guiTexture.enabled);
@@ -224,7 +231,12 @@ public class JobTests : App
 		Assert.False(this["russianText"].activeSelf);
 
 		// The up arrow hid itself before its release, which still reached it: it no longer pulls the text down.
-		Run("down strelkaNiz", "frames 30", "up strelkaNiz", "frames 1");
+		Run("down strelkaNiz");
+		for (int frame = 0; frame < 21; frame++) {
+			Run("frames 1");
+			Assert.Equal(16, shown(30, "eng"));
+		}
+		Run("frames 30", "up strelkaNiz", "frames 1");
 		Assert.Equal(0.89f, this["englishText"].transform.position.y);
 	}
 

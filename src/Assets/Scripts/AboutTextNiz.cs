@@ -228,7 +228,7 @@ public class AboutTextNiz : MonoBehaviour {
 				stroka29.guiText.enabled = true;
 				stroka13.guiText.enabled  = false;
 			} else {
-				stroka28.guiText.enabled = false;
+				stroka29.guiText.enabled = false;
 				stroka13.guiText.enabled = true;
 			}
 			
@@ -236,7 +236,7 @@ public class AboutTextNiz : MonoBehaviour {
 				stroka30.guiText.enabled = true;
 				stroka14.guiText.enabled  = false;
 			} else {
-				stroka29.guiText.enabled = false;
+				stroka30.guiText.enabled = false;
 				stroka14.guiText.enabled = true;
 			}
 			
@@ -244,7 +244,7 @@ public class AboutTextNiz : MonoBehaviour {
 				stroka31.guiText.enabled = true;
 				stroka15.guiText.enabled  = false;
 			} else {
-				stroka30.guiText.enabled = false;
+				stroka31.guiText.enabled = false;
 				stroka15.guiText.enabled = true;
 			}
 			
@@ -252,7 +252,7 @@ public class AboutTextNiz : MonoBehaviour {
 				stroka32.guiText.enabled = true;
 				stroka16.guiText.enabled  = false;
 			} else {
-				stroka31.guiText.enabled = false;
+				stroka32.guiText.enabled = false;
 				stroka16.guiText.enabled = true;
 			}
 			
@@ -260,13 +260,11 @@ public class AboutTextNiz : MonoBehaviour {
 				stroka33.guiText.enabled = true;
 				stroka17.guiText.enabled  = false;
 			} else {
-				stroka32.guiText.enabled = false;
+				stroka33.guiText.enabled = false;
 			}
 			
 			if (russian.transform.position.y > 0.97f) {
 				stroka18.guiText.enabled = false;
-			} else {
-				stroka33.guiText.enabled = false;
 			}
 			if (russian.transform.position.y >= 1f) {
 				stroka19.guiText.enabled = false;
@@ -395,7 +393,7 @@ public class AboutTextNiz : MonoBehaviour {
 				stroka29eng.guiText.enabled = true;
 				stroka13eng.guiText.enabled  = false;
 			} else {
-				stroka28eng.guiText.enabled = false;
+				stroka29eng.guiText.enabled = false;
 				stroka13eng.guiText.enabled = true;
 			}
 			
@@ -403,7 +401,7 @@ public class AboutTextNiz : MonoBehaviour {
 				stroka30eng.guiText.enabled = true;
 				stroka14eng.guiText.enabled  = false;
 			} else {
-				stroka29eng.guiText.enabled = false;
+				stroka30eng.guiText.enabled = false;
 				stroka14eng.guiText.enabled = true;
 			}
 
@@ -413,7 +411,6 @@ public class AboutTextNiz : MonoBehaviour {
 				english.transform.position = new Vector3(0.5f, 0.89f, 1f);
 			} else {
 				// Von vklyuchaetsya.
-				stroka30eng.guiText.enabled = false;
 				stroka15eng.guiText.enabled = true;
 			}
 		}
