@@ -84,14 +84,19 @@ public class RuleTests : App
 	[Fact]
 	public void APurchaseIsUnpaidAndOnlyThePressedButtonIsCredited()
 	{
-		Run("click buy", "click pokupka1", "frames 1");
+		Run("click buy", "click pokupka2", "click pokupka1", "frames 1");
 		Assert.Equal("0", this["summa"].guiText.text);
 		Assert.False(PlayerPrefs.HasKey("summa"));
 
-		OpenIABEventManager.purchaseSucceeded(new Purchase("buy_100_coin"));
+		OpenIABEventManager.purchaseSucceeded(new Purchase("buy_10_coin"));
 		Run("frames 1");
-
 		Assert.Equal("10", this["summa"].guiText.text);
+
+		// The buttons of a level that is gone credit nothing, though one was pressed.
+		Run("click pokupka1", "click vmenu", "click pokupka1");
+		OpenIABEventManager.purchaseSucceeded(new Purchase("buy_10_coin"));
+		Run("frames 1");
+		Assert.Equal("20", this["summa"].guiText.text);
 	}
 
 	[Fact]

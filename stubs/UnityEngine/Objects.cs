@@ -10,9 +10,13 @@ namespace UnityEngine
 	{
 		public string name { get; set; }
 
+		// As in Unity, the scripts of an object that was active hear OnDestroy.
 		public static void Destroy(Object obj)
 		{
-			GameObject.scene.Remove(obj as GameObject);
+			var gameObject = obj as GameObject;
+			if (GameObject.scene.Remove(gameObject) && gameObject.activeSelf) {
+				gameObject.SendMessage("OnDestroy");
+			}
 		}
 	}
 

@@ -35,6 +35,13 @@ public class pokupka1 : MonoBehaviour {
         OpenIABEventManager.purchaseSucceededEvent += OnPurchaseSucceded;
         OpenIABEventManager.consumePurchaseSucceededEvent += OnConsumePurchaseSucceeded;
 	}
+	
+	void OnDestroy ()
+	{
+		// Detach from billing events when the scene goes
+        OpenIABEventManager.purchaseSucceededEvent -= OnPurchaseSucceded;
+        OpenIABEventManager.consumePurchaseSucceededEvent -= OnConsumePurchaseSucceeded;
+	}
 
 
 
@@ -75,7 +82,7 @@ OpenIAB.consumeProduct(purchase);
 }
 
 void OnConsumePurchaseSucceeded(Purchase purchase) {
-if (pokup) {
+if (pokup && purchase.Sku == SKU) {
 //обработка событий при покупке	
 
 
