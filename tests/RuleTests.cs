@@ -9,10 +9,12 @@ public class RuleTests : App
 {
 	[Theory]
 	[InlineData(5, "  85")]
+	[InlineData(30, " 1 10")]
 	[InlineData(11, "  9 1")]
 	[InlineData(21, " 10 1")]
 	[InlineData(50, "  --")]
 	[InlineData(70, " 100")]
+	[InlineData(100, " 130")]
 	[InlineData(81, " 1 1 1")]
 	[InlineData(211, "2 1 1")]
 	[InlineData(250, "250")]

@@ -138,7 +138,7 @@ public class ButStart : MonoBehaviour {
 				kryg2.guiTexture.color=new Color(.5f,.5f,.5f,0.3f);
 				kryg3.guiTexture.color=new Color(.5f,.5f,.5f,0.1f);
 			}
-		if((int)this.tesla<30)
+		if((int)this.tesla<=30)
 		{
 			if((int)this.tesla==1)
 			{
@@ -261,7 +261,7 @@ public class ButStart : MonoBehaviour {
 				this.teslaInt=110;
 			}
 		}
-		else if((int)this.tesla>60&((int)this.tesla<100))
+		else if((int)this.tesla>60&((int)this.tesla<=100))
 		{
 			if((int)this.tesla==61)
 			{
