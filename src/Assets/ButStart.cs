@@ -497,11 +497,6 @@ public class ButStart : MonoBehaviour {
 					this.cifer.transform.position = new Vector3(.414f,.742f,4f);			
 				}
 				
-				else if(this.strlen==3 && this.teslaInt.ToString().Substring(0,1)!="1" && this.teslaInt.ToString().Substring(1,1)!="1" && this.teslaInt.ToString().Substring(2,1)!="1")
-				{
-					Ciferblat.ciferblat=this.teslaInt.ToString();
-					this.cifer.transform.position = new Vector3(.414f,.742f,4f);			
-				}
 				else if(this.strlen==3 && this.teslaInt.ToString().Substring(0,1)!="1" && this.teslaInt.ToString().Substring(1,1)=="1" && this.teslaInt.ToString().Substring(2,1)!="1")
 				{
 					Ciferblat.ciferblat=this.teslaInt.ToString().Substring(0,1)+" "+this.teslaInt.ToString().Substring(1,1)+this.teslaInt.ToString().Substring(2,1);
@@ -515,7 +510,7 @@ public class ButStart : MonoBehaviour {
 				else
 				{
 					Ciferblat.ciferblat=this.teslaInt.ToString();
-					this.cifer.transform.position = new Vector3(.414f,.742f,4f);
+					this.cifer.transform.position = new Vector3(.414f,.742f,4f);			
 				}
 			
 		}
