@@ -13,7 +13,7 @@ public class AboutLangScroll : MonoBehaviour {
 	public GameObject strelka; // Scroll menu window button.
 	public GameObject russian; // Russian text.
 	public GameObject english; // English text.
-	public static bool x; // Boolean variable responsible for animation of a click on a scroll.
+	public static bool open; // Boolean variable responsible for animation of a click on a scroll.
 	public GameObject lang; // Language.
 	public static string language = "Russian"; // Current language.
 	
@@ -46,7 +46,7 @@ public class AboutLangScroll : MonoBehaviour {
 	}
 	
 	private void OnMouseDown () {
-		if (x == false) {
+		if (open == false) {
 			// Switch on the background texture of the button.
 			texture.guiTexture.texture = tex2;
 			// Switch on the background texture of the subwindow with the choice of language.
@@ -85,9 +85,9 @@ public class AboutLangScroll : MonoBehaviour {
 			// Shift button down for decoration.
 			strelka.transform.localScale = new Vector3(0.12f, -0.38f, 1f);
 			
-			x = true;
+			open = true;
 			
-		} else if (x == true) {
+		} else if (open == true) {
 			// Change the background texture of the button.
 			texture.guiTexture.texture = tex2;
 			// Turn off the background texture of the subwindow with the choice of language.
@@ -107,7 +107,7 @@ public class AboutLangScroll : MonoBehaviour {
 			// Shift button backward.
 			strelka.transform.localScale = new Vector3(0.12f, 0.38f, 1f);
 
-			x = false;
+			open = false;
 		}
 	}
 }

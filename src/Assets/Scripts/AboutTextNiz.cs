@@ -74,7 +74,7 @@ public class AboutTextNiz : MonoBehaviour {
 	public GameObject stroka28eng;
 	public GameObject stroka29eng;
 	public GameObject stroka30eng;
-	private bool x; // Boolean variable is responsible for the animation of scrolling text.
+	private bool scrolling; // Boolean variable is responsible for the animation of scrolling text.
 	public float speed;
 	
 	
@@ -94,7 +94,7 @@ public class AboutTextNiz : MonoBehaviour {
 			english.SetActive(true);
 		}
 		
-		if (x == true) {
+		if (scrolling == true) {
 			if (russian.activeSelf == true) {
 				// If the text is on Russian, then we activate the ability to scroll russian text.
 				russian.transform.Translate(Vector3.up * speed * Time.deltaTime);
@@ -420,18 +420,18 @@ public class AboutTextNiz : MonoBehaviour {
 	private void OnMouseExit () {
 		texture.guiTexture.texture = tex1;
 		texture.transform.localScale = new Vector3(0.857f, 0.07f, 1f);
-		x = false;
+		scrolling = false;
 	}
 	
 	private void OnMouseDown () {
 		texture.guiTexture.texture = tex2;
 		texture.transform.localScale = new Vector3(0.8f, 0.065f, 1f);
-		x = true;
+		scrolling = true;
 	}
 	
 	private void OnMouseUp () {
 		texture.guiTexture.texture = tex1;
 		texture.transform.localScale = new Vector3(0.857f, 0.07f, 1f);
-		x = false;
+		scrolling = false;
 	}
 }

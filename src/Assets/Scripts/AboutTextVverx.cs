@@ -8,7 +8,7 @@ public class AboutTextVverx : MonoBehaviour {
 	public GameObject russian; // Text on Russian Language.
 	public GameObject english; // Text on Engliah Language.
 	public float speed;
-	private bool x; // Boolean variable is responsible for the animation of scrolling text.
+	private bool scrolling; // Boolean variable is responsible for the animation of scrolling text.
 
 
 	// Start method.
@@ -19,7 +19,7 @@ public class AboutTextVverx : MonoBehaviour {
 	// Update method.
 	private void Update () {
 		// Ability to scroll text.
-		if (x == true) {
+		if (scrolling == true) {
 			if (russian.activeSelf == true) {
 				// If the text is on Russian, then we activate the ability to scroll russian text.
 				russian.transform.Translate(Vector3.down * speed * Time.deltaTime);
@@ -34,18 +34,18 @@ public class AboutTextVverx : MonoBehaviour {
 	private void OnMouseExit () {
 		texture.guiTexture.texture = tex1;
 		texture.transform.localScale = new Vector3(0.857f, 0.07f, 1f);
-		x = false;
+		scrolling = false;
 	}
 	
 	private void OnMouseDown () {
 		texture.guiTexture.texture = tex2;
 		texture.transform.localScale = new Vector3(0.8f, 0.065f, 1f);
-		x = true;
+		scrolling = true;
 	}
 	
 	private void OnMouseUp () {
 		texture.guiTexture.texture = tex1;
 		texture.transform.localScale = new Vector3(0.857f, 0.07f, 1f);
-		x = false;
+		scrolling = false;
 	}
 }

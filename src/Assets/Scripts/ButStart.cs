@@ -9,14 +9,14 @@ public class ButStart : MonoBehaviour {
 	public GameObject kryg1;
 	public GameObject kryg2;
 	public GameObject kryg3;
-	private bool g;
+	private bool held;
 	private float x;
 	private float y;
 	private float z;
 	private float tesla;
 	private int teslaInt;
 	private int strlen;
-	private float widt;
+	private float width;
 	public float taim=2f;
 	private int chislo;
 	private int chislo1;
@@ -24,17 +24,17 @@ public class ButStart : MonoBehaviour {
 	void Start () 
 	{
 		this.guiTexture.texture = this.tex1;
-		widt=Screen.width;
-		if(widt==320 | widt==640)
+		width=Screen.width;
+		if(width==320 | width==640)
 		{
 			this.butstart.transform.localScale=new Vector3(.24f,.15f,1f);
 		}
 		else 
-			if(widt==480)
+			if(width==480)
 			{
 				this.butstart.transform.localScale=new Vector3(.24f,.14f,1f);
 			}
-			else if(widt==720 | widt==1080)
+			else if(width==720 | width==1080)
 			{
 				this.butstart.transform.localScale=new Vector3(.25f,.14f,1f);
 			}
@@ -116,24 +116,24 @@ public class ButStart : MonoBehaviour {
 		this.z=Input.compass.rawVector.z;
 		this.tesla = Mathf.Sqrt((this.x * this.x) + (this.y * this.y) + (this.z * this.z));
 		
-		if(((int)this.tesla<40)&(this.g==i)) {
+		if(((int)this.tesla<40)&(this.held==i)) {
 			this.kryg1.guiTexture.color=new Color(0,1,0,0.5f);
 			this.kryg2.guiTexture.color=new Color(0,1,0,0.3f);
 			this.kryg3.guiTexture.color=new Color(0,1,0,0.1f);
 		}
 		else 
-			if(((int)this.tesla>60)&((int)this.tesla<100)&(this.g==i)) {
+			if(((int)this.tesla>60)&((int)this.tesla<100)&(this.held==i)) {
 				this.kryg1.guiTexture.color=new Color(1,0,0,0.5f);
 				this.kryg2.guiTexture.color=new Color(1,0,0,0.3f);
 				this.kryg3.guiTexture.color=new Color(1,0,0,0.1f);
 			}
-			else if(((int)tesla>150)&(this.g==i)) {
+			else if(((int)tesla>150)&(this.held==i)) {
 				
 				kryg1.guiTexture.color=new Color(1,0,0,0.5f);
 				kryg2.guiTexture.color=new Color(1,0,0,0.3f);
 				kryg3.guiTexture.color=new Color(1,0,0,0.1f);
 			}
-			else if((!this.g)|((int)this.tesla>40)&((int)this.tesla<60)) {
+			else if((!this.held)|((int)this.tesla>40)&((int)this.tesla<60)) {
 				kryg1.guiTexture.color=new Color(.5f,.5f,.5f,0.5f);
 				kryg2.guiTexture.color=new Color(.5f,.5f,.5f,0.3f);
 				kryg3.guiTexture.color=new Color(.5f,.5f,.5f,0.1f);
@@ -431,7 +431,7 @@ public class ButStart : MonoBehaviour {
 		
 		this.strlen=teslaInt.ToString().Length;
 		
-		if(ButMark.butMark!=" " && ButModel.butModel!=" " && g) {
+		if(ButMark.butMark!=" " && ButModel.butModel!=" " && held) {
 			if((int)this.tesla>30 & (int)this.tesla<70)
 			{
 				Ciferblat.ciferblat="  --";
@@ -517,53 +517,53 @@ public class ButStart : MonoBehaviour {
 	}
 	void OnMouseExit()
 	{
-		MKrygAnim.x=true;
+		MKrygAnim.rotating=true;
 		
-		if(widt==320 | widt==640)
+		if(width==320 | width==640)
 		{
 			this.transform.localScale=new Vector3(.24f,.15f,1f);
 		}
 		else 
-			if(widt==480)
+			if(width==480)
 			{
 				this.transform.localScale=new Vector3(.24f,.14f,1f);
 			}
-			else if(widt==720 | widt==1080)
+			else if(width==720 | width==1080)
 			{
 				this.transform.localScale=new Vector3(.25f,.14f,1f);
 			}
 		this.guiTexture.texture = this.tex1;
-		this.g=false;
+		this.held=false;
 
 	}
 	void OnMouseDown() 
 	{
 		if(ButMark.butMark!=" " && ButModel.butModel!=" ") {
-			MKrygAnim.x=false;
+			MKrygAnim.rotating=false;
 			this.transform.localScale=new Vector3(.22f,.13f,1f);
 			this.guiTexture.texture = this.tex2;
-			this.g=true;
+			this.held=true;
 			Handheld.Vibrate();
 		}
 	}
 	void OnMouseUp() 
 	{
-		MKrygAnim.x=true;
-		if(widt==320 | widt==640)
+		MKrygAnim.rotating=true;
+		if(width==320 | width==640)
 		{
 			this.transform.localScale=new Vector3(.24f,.15f,1f);
 		}
 		else 
-			if(widt==480)
+			if(width==480)
 			{
 				this.transform.localScale=new Vector3(.24f,.14f,1f);
 			}
-			else if(widt==720 | widt==1080)
+			else if(width==720 | width==1080)
 			{
 				this.transform.localScale=new Vector3(.25f,.14f,1f);
 			}
 		this.guiTexture.texture = this.tex1;
-		this.g=false;
+		this.held=false;
 		Ciferblat.ciferblat=string.Empty;
 	}
 }

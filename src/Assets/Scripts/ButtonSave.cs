@@ -243,7 +243,7 @@ public partial class ButtonSave : MonoBehaviour {
 			save20_kraska();			
 		}
 
-		Save.x = false;
+		Save.open = false;
 
 
         PlayerPrefs.Save();//без это кода оставляет сохранение только до следующей загрузки

@@ -18,18 +18,18 @@ public class ChMark : MonoBehaviour {
 
 	void OnMouseUp(){
 		texture.guiTexture.texture = tex1;
-		int a = marka.guiText.text.Length;
-		if (a == 3 && marka.guiText.text == "BMW") {
+		int length = marka.guiText.text.Length;
+		if (length == 3 && marka.guiText.text == "BMW") {
 			ButMark.butMark = " " + marka.guiText.text;
-				}else if (a == 3 && marka.guiText.text == "Kia") {
+				}else if (length == 3 && marka.guiText.text == "Kia") {
 					ButMark.butMark = "   " + marka.guiText.text;
 			}else if (marka.guiText.text == "Infiniti") {
 							ButMark.butMark = "  " + marka.guiText.text.Substring (pos, count) + "..";		
 					}else if (marka.guiText.text == "Citroen" || marka.guiText.text == "Nissan"){
 								ButMark.butMark = " " + marka.guiText.text.Substring (pos, count) + "..";
-								}else if (a == 4) {
+								}else if (length == 4) {
 											ButMark.butMark = " " + marka.guiText.text;
-											}else if (a > 4 && (marka.guiText.text != "Citroen" || marka.guiText.text != "Infiniti" || marka.guiText.text != "Nissan")) {
+											}else if (length > 4 && (marka.guiText.text != "Citroen" || marka.guiText.text != "Infiniti" || marka.guiText.text != "Nissan")) {
 														ButMark.butMark = marka.guiText.text.Substring (pos, count) + "..";
 														}
 		

@@ -18,16 +18,16 @@ public class ChModel : MonoBehaviour {
 
 	void OnMouseUp(){
 		texture.guiTexture.texture = tex1;
-		int a = marka.guiText.text.Length;
-		if (a == 1) {
+		int length = marka.guiText.text.Length;
+		if (length == 1) {
 			ButModel.butModel = "     " + marka.guiText.text;}
-			else if (a == 2 ) {
+			else if (length == 2 ) {
 				ButModel.butModel = "    " + marka.guiText.text;
-			}else if (a == 3) {
+			}else if (length == 3) {
 					ButModel.butModel = "   " + marka.guiText.text;
-					} else if (a == 4) {
+					} else if (length == 4) {
 								ButModel.butModel = " " + marka.guiText.text;
-								} else if (a > 4) {
+								} else if (length > 4) {
 											ButModel.butModel = marka.guiText.text.Substring (pos, count) + "..";	
 											} else {
 												ButModel.butModel = marka.guiText.text;

@@ -50,7 +50,7 @@ public class EnglishLang : MonoBehaviour {
 				eng.guiTexture.enabled = false;
 				russian.guiText.enabled = false;
 				english.guiText.enabled = false;
-				AboutLangScroll.x = false;
+				AboutLangScroll.open = false;
 
 
 				englishText.SetActive(true);

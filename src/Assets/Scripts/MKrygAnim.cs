@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class MKrygAnim : MonoBehaviour {
-	public static bool x = true;
+	public static bool rotating = true;
 	public float speed;
 
 	// Use this for initialization
@@ -9,7 +9,7 @@ public class MKrygAnim : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		if (x) {
+		if (rotating) {
 			transform.Rotate(new Vector3(0, 0, speed * Time.deltaTime));
 		}
 	}

@@ -7,7 +7,7 @@ public class Marks : MonoBehaviour {
 	public Texture2D strelkatex;
 	public Texture2D tex1, tex2;
 	public float speed;
-	bool x;
+	bool sliding;
 	public static string textSchet="1 / 3";
 	void Start () {
 		textSchet="1 / 3";
@@ -21,7 +21,7 @@ public class Marks : MonoBehaviour {
 		if(textSchet=="1 / 3"){
 			Schet.transform.position=new Vector3(0.4f,0.12f,5f);
 		}else{Schet.transform.position=new Vector3(0.38f,0.12f,5f);}
-		if(x && textSchet=="1 / 3"){
+		if(sliding && textSchet=="1 / 3"){
 			if(str1.transform.position.x>-1f){
 				if(str2.transform.position.x>0.5f){
 					str1.transform.Translate(Vector3.left*Time.deltaTime*speed);
@@ -30,7 +30,7 @@ public class Marks : MonoBehaviour {
 						if(str2.transform.position.x<=0.5f){
 							str1.transform.position=new Vector3(-1,0.5f,transform.position.z);
 							str2.transform.position=new Vector3(0.5f,0.5f,transform.position.z);
-							x=false;
+							sliding=false;
 							textSchet="2 / 3";
 							strelkaNaz.guiTexture.enabled=true;
 						}
@@ -38,7 +38,7 @@ public class Marks : MonoBehaviour {
 				}
 			}
 		}
-		if(x && textSchet=="2 / 3"){
+		if(sliding && textSchet=="2 / 3"){
 			if(str2.transform.position.x>-1f){
 				if(str3.transform.position.x>0.5f){
 					str2.transform.Translate(Vector3.left*Time.deltaTime*speed);
@@ -47,7 +47,7 @@ public class Marks : MonoBehaviour {
 						if(str3.transform.position.x<=0.5f){
 							str2.transform.position=new Vector3(-1,0.5f,transform.position.z);
 							str3.transform.position=new Vector3(0.5f,0.5f,transform.position.z);
-							x=false;
+							sliding=false;
 							textSchet="3 / 3";
 							guiTexture.enabled=false;
 						}
@@ -64,6 +64,6 @@ public class Marks : MonoBehaviour {
 	}
 	void OnMouseDown () {
 		this.guiTexture.texture=tex2;
-		x=true;
+		sliding=true;
 	}
 }

@@ -82,9 +82,9 @@ public class Save : MonoBehaviour
     public Texture2D tex;
 
     int font_size;
-    float widt;
+    float width;
 
-    public static  bool x = false;
+    public static  bool open = false;
    
     void Start()
     {
@@ -95,8 +95,8 @@ public class Save : MonoBehaviour
 
     void Update()
     {
-        widt = Screen.width;
-        font_size = 10 + (int)(widt / 40);
+        width = Screen.width;
+        font_size = 10 + (int)(width / 40);
 
         if (Sedan.gameObject.activeSelf == true)
         {
@@ -122,7 +122,7 @@ public class Save : MonoBehaviour
             else
             {
                 guiTexture.texture = tex1;
-                x = false;
+                open = false;
             }
         }
 
@@ -150,7 +150,7 @@ public class Save : MonoBehaviour
             else
             {
                 guiTexture.texture = tex1;
-                x = false;
+                open = false;
             }
         }
 
@@ -178,7 +178,7 @@ public class Save : MonoBehaviour
             else
             {
                 guiTexture.texture = tex1;
-                x = false;
+                open = false;
             }
         }
 
@@ -206,7 +206,7 @@ public class Save : MonoBehaviour
             else
             {
                 guiTexture.texture = tex1;
-                x = false;
+                open = false;
             }
         }
     }
@@ -227,13 +227,13 @@ public class Save : MonoBehaviour
 
             stringToEdit = string.Empty;
 
-            if (!x)
+            if (!open)
             {
-                x = true;
+                open = true;
             }
             else 
             {
-                x = false;
+                open = false;
             }
         }
     }
@@ -243,7 +243,7 @@ public class Save : MonoBehaviour
         font.padding.left = 5;
         font.fontSize = font_size;
 
-        if (x)
+        if (open)
         {
             stringToEdit = GUI.TextField(new Rect(Screen.width / 12 + Screen.width / 3.9f, Screen.height / 2 - Screen.height / 12.5f,
                             (Screen.width / 3), (Screen.height / 26)), stringToEdit, 8, font);

@@ -10,7 +10,7 @@ public class StrelkaLev : MonoBehaviour
     public GameObject suv;
 
     public float speed;
-    bool x;
+    bool turning;
     void Start()
     {
         guiTexture.texture = tex1;
@@ -18,7 +18,7 @@ public class StrelkaLev : MonoBehaviour
     
     void Update()
     {
-        if (x)
+        if (turning)
         {
             if (sedan.gameObject.activeSelf)
             {
@@ -42,16 +42,16 @@ public class StrelkaLev : MonoBehaviour
     void OnMouseExit()
     {
         guiTexture.texture = tex1;
-        x = false;
+        turning = false;
     }
     void OnMouseUp()
     {
         guiTexture.texture = tex1;     
-        x = false;
+        turning = false;
     }
     void OnMouseDown()
     {
         guiTexture.texture = tex2;
-        x = true;
+        turning = true;
     }
 }

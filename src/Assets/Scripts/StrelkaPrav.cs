@@ -10,7 +10,7 @@ public class StrelkaPrav : MonoBehaviour
     public GameObject suv;
 
     public float speed;
-    bool x;
+    bool turning;
 
     void Start()
     {
@@ -19,7 +19,7 @@ public class StrelkaPrav : MonoBehaviour
 
     void Update()
     {
-        if (x)
+        if (turning)
         {
             if (sedan.gameObject.activeSelf)
             {
@@ -43,16 +43,16 @@ public class StrelkaPrav : MonoBehaviour
     void OnMouseExit()
     {
         guiTexture.texture = tex1;
-        x = false;
+        turning = false;
     }
     void OnMouseUp()
     {
         guiTexture.texture = tex1;
-        x = false;
+        turning = false;
     }
     void OnMouseDown()
     {
         guiTexture.texture = tex2;
-        x = true;
+        turning = true;
     }
 }

@@ -3,14 +3,14 @@ using UnityEngine;
 public class Zametka : MonoBehaviour {
 
 	public string stringToEdit; 
-	public static bool x = false;
+	public static bool open = false;
 	public bool y = false;
-	public static bool z = false;
+	public static bool closing = false;
 	public Texture2D tex;
 	public GameObject zametkaVyezd;
 	public float speed;
 	int font_size;
-	float widt;
+	float width;
 	
 void Start (){
 		guiTexture.color = Color.gray;
@@ -19,25 +19,25 @@ void Start (){
 void Update () {
 
 		
-		widt = Screen.width;		
-		font_size = 10 + (int)(widt / 40);
+		width = Screen.width;		
+		font_size = 10 + (int)(width / 40);
 		
 if (y) {
 	zametkaVyezd.transform.Translate(Vector3.down *Time.deltaTime*speed);	
 }
-if (z) {
+if (closing) {
 	zametkaVyezd.transform.Translate(Vector3.up *Time.deltaTime*speed);	
 }
 
 if (zametkaVyezd.transform.position.y <=0.333f) {
 y = false;	
 	zametkaVyezd.transform.position = new Vector3(0.5f,0.333f,-1);	
-	x = true;
+	open = true;
 }
 
 if (zametkaVyezd.transform.position.y>=0.7f) {	
-	x = false;
-	z = false;
+	open = false;
+	closing = false;
 	zametkaVyezd.transform.position = new Vector3(0.5f,0.7f,-1);	
 }
 }
@@ -59,8 +59,8 @@ if (guiTexture.color == Color.gray & zametkaVyezd.transform.position == new Vect
 }
 else if (guiTexture.color == new Color(0,0.6f,0,1) & zametkaVyezd.transform.position == new Vector3 (0.5f,0.333f,-1)) {
 	
-	x = false;
-	z=true;
+	open = false;
+	closing=true;
 	guiTexture.color = Color.gray;
 }
 	}
@@ -87,7 +87,7 @@ else if (guiTexture.color == new Color(0,0.6f,0,1) & zametkaVyezd.transform.posi
 		GUI.skin.textArea.padding.right = 20;
 		
 
-if (x) {
+if (open) {
 		stringToEdit = GUI.TextArea(new Rect(Screen.width/12,Screen.height/2 + Screen.height/45,Screen.width - Screen.width/6,Screen.height/2 - Screen.height/ 4.8f), stringToEdit, 600);
 	}		
 	}
