@@ -76,7 +76,7 @@ public class Save : MonoBehaviour
     public GameObject suv_passtoika;
     public GameObject suv_krysha;
 
-    private Zametka stroka;
+    private Zametka zametka;
 
     public GUIStyle font;
     public Texture2D tex;
@@ -88,7 +88,7 @@ public class Save : MonoBehaviour
    
     void Start()
     {
-        stroka = (Zametka)GameObject.Find("Zametka").GetComponent("Zametka");
+        zametka = (Zametka)GameObject.Find("Zametka").GetComponent("Zametka");
         guiTexture.texture = tex1;
         font = new GUIStyle();
     }
@@ -115,7 +115,7 @@ public class Save : MonoBehaviour
                 sedan_krysha.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
                 sedan_vodstoika.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
                 sedan_passtoika.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
-                stroka.stringToEdit != string.Empty)
+                zametka.stringToEdit != string.Empty)
             {
                 guiTexture.texture = tex2;
             }
@@ -143,7 +143,7 @@ public class Save : MonoBehaviour
                 hatch_krysha.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
                 hatch_vodstoika.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
                 hatch_passtoika.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
-                stroka.stringToEdit != string.Empty)
+                zametka.stringToEdit != string.Empty)
             {
                 guiTexture.texture = tex2;
             }
@@ -171,7 +171,7 @@ public class Save : MonoBehaviour
                 univ_krysha.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
                 univ_vodstoika.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
                 univ_passtoika.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
-                stroka.stringToEdit != string.Empty)
+                zametka.stringToEdit != string.Empty)
             {
                 guiTexture.texture = tex2;
             }
@@ -199,7 +199,7 @@ public class Save : MonoBehaviour
                 suv_krysha.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
                 suv_vodstoika.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
                 suv_passtoika.renderer.material.color != new Color(0.3f, 0.7f, 0.5f, 0) |
-                stroka.stringToEdit != string.Empty)
+                zametka.stringToEdit != string.Empty)
             {
                 guiTexture.texture = tex2;
             }
