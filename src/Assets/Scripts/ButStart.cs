@@ -45,7 +45,6 @@ public class ButStart : MonoBehaviour {
 	
 	void Update () 
 	{
-		bool i=true;
 		taim-=Time.deltaTime;
 		if(taim<=2f)
 		{
@@ -116,18 +115,18 @@ public class ButStart : MonoBehaviour {
 		this.z=Input.compass.rawVector.z;
 		this.tesla = Mathf.Sqrt((this.x * this.x) + (this.y * this.y) + (this.z * this.z));
 		
-		if(((int)this.tesla<40)&(this.held==i)) {
+		if(((int)this.tesla<40)&this.held) {
 			this.kryg1.guiTexture.color=new Color(0,1,0,0.5f);
 			this.kryg2.guiTexture.color=new Color(0,1,0,0.3f);
 			this.kryg3.guiTexture.color=new Color(0,1,0,0.1f);
 		}
 		else 
-			if(((int)this.tesla>60)&((int)this.tesla<100)&(this.held==i)) {
+			if(((int)this.tesla>60)&((int)this.tesla<100)&this.held) {
 				this.kryg1.guiTexture.color=new Color(1,0,0,0.5f);
 				this.kryg2.guiTexture.color=new Color(1,0,0,0.3f);
 				this.kryg3.guiTexture.color=new Color(1,0,0,0.1f);
 			}
-			else if(((int)tesla>150)&(this.held==i)) {
+			else if(((int)tesla>150)&this.held) {
 				
 				kryg1.guiTexture.color=new Color(1,0,0,0.5f);
 				kryg2.guiTexture.color=new Color(1,0,0,0.3f);

@@ -265,8 +265,7 @@ public class Save1 : MonoBehaviour {
 
 		zametk.guiTexture.enabled = true;
         	zametkaVyezd.guiTexture.enabled = true;
-		Color replacemetColor = Color.gray;
-        	zametk.guiTexture.color = replacemetColor; 
+        	zametk.guiTexture.color = Color.gray;
 
 		save1_kraska();
 		save1_kyzov_active();

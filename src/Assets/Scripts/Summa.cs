@@ -6,8 +6,6 @@ public class Summa : MonoBehaviour
 
     public static int sum;
 
-    private int x;
-
     void Start()
     {
 
@@ -18,29 +16,27 @@ public class Summa : MonoBehaviour
         sum = PlayerPrefs.GetInt("summa"); 
         summa.guiText.text = sum.ToString();
 
-        x = int.Parse(summa.guiText.text);
-
-        if (x<=9)
+        if (sum<=9)
         {
             summa.transform.position = new Vector3(0.76f, 0.963f, 5);
         }
-        if (x>9)
+        if (sum>9)
         {
             summa.transform.position = new Vector3(0.71f, 0.963f, 5); 
         }
-        if (x>99)
+        if (sum>99)
         {
             summa.transform.position = new Vector3(0.66f, 0.963f, 5); 
         }
-        if (x>999)
+        if (sum>999)
         {
             summa.transform.position = new Vector3(0.62f, 0.963f, 5);
         }
-        if (x > 9999)
+        if (sum > 9999)
         {
             summa.transform.position = new Vector3(0.57f, 0.11f, 2);
         }
-        if (x > 99999)
+        if (sum > 99999)
         {
             summa.transform.position = new Vector3(0.51f, 0.11f, 2);
         }
