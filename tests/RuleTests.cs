@@ -8,6 +8,7 @@ using Xunit;
 public class RuleTests : App
 {
 	[Theory]
+	[InlineData(0, "  80")]
 	[InlineData(5, "  85")]
 	[InlineData(30, " 1 10")]
 	[InlineData(11, "  9 1")]
@@ -31,12 +32,28 @@ public class RuleTests : App
 	[Theory]
 	[InlineData(5, 0, 1, 0)]
 	[InlineData(50, 0.5f, 0.5f, 0.5f)]
+	[InlineData(120, 0.5f, 0.5f, 0.5f)]
 	[InlineData(160, 1, 0, 0)]
 	public void TheCirclesTakeTheColourOfTheReading(int strength, float r, float g, float b)
 	{
 		Run("click Nissan", "click Golf", "compass " + strength + " 0 0", "down butstart", "frames 1");
 
 		Assert.Equal(new Color(r, g, b, 0.3f), this["kryg2"].guiTexture.color);
+	}
+
+	[Fact]
+	public void OnAScreenOfAnotherWidthStartTakesBackItsSizeWhenLetGo()
+	{
+		Screen.width = 800;
+		try {
+			Run("click Nissan", "click Golf", "frames 1", "down butstart", "up butstart");
+			Assert.Equal(new Vector3(.24f, .15f, 1f), this["butstart"].transform.localScale);
+
+			Run("down butstart", "exit butstart");
+			Assert.Equal(new Vector3(.24f, .15f, 1f), this["butstart"].transform.localScale);
+		} finally {
+			Screen.width = 480;
+		}
 	}
 
 	[Fact]

@@ -132,13 +132,17 @@ public class ButStart : MonoBehaviour {
 				kryg2.guiTexture.color=new Color(1,0,0,0.3f);
 				kryg3.guiTexture.color=new Color(1,0,0,0.1f);
 			}
-			else if((!this.held)|((int)this.tesla>40)&((int)this.tesla<60)) {
+			else {
 				kryg1.guiTexture.color=new Color(.5f,.5f,.5f,0.5f);
 				kryg2.guiTexture.color=new Color(.5f,.5f,.5f,0.3f);
 				kryg3.guiTexture.color=new Color(.5f,.5f,.5f,0.1f);
 			}
 		if((int)this.tesla<=30)
 		{
+			if((int)this.tesla==0)
+			{
+				this.teslaInt=80;
+			}
 			if((int)this.tesla==1)
 			{
 				this.teslaInt=81;
@@ -531,6 +535,9 @@ public class ButStart : MonoBehaviour {
 			{
 				this.transform.localScale=new Vector3(.25f,.14f,1f);
 			}
+			else{
+				this.transform.localScale=new Vector3(.24f,.15f,1f);
+			}
 		this.guiTexture.texture = this.tex1;
 		this.held=false;
 
@@ -560,6 +567,9 @@ public class ButStart : MonoBehaviour {
 			else if(width==720 | width==1080)
 			{
 				this.transform.localScale=new Vector3(.25f,.14f,1f);
+			}
+			else{
+				this.transform.localScale=new Vector3(.24f,.15f,1f);
 			}
 		this.guiTexture.texture = this.tex1;
 		this.held=false;
