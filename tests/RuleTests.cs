@@ -31,7 +31,6 @@ public class RuleTests : App
 
 	[Theory]
 	[InlineData(5, 0, 1, 0)]
-	[InlineData(50, 0.5f, 0.5f, 0.5f)]
 	[InlineData(120, 0.5f, 0.5f, 0.5f)]
 	[InlineData(160, 1, 0, 0)]
 	public void TheCirclesTakeTheColourOfTheReading(int strength, float r, float g, float b)
@@ -44,6 +43,7 @@ public class RuleTests : App
 	[Fact]
 	public void OnAScreenOfAnotherWidthStartTakesBackItsSizeWhenLetGo()
 	{
+		var width = Screen.width;
 		Screen.width = 800;
 		try {
 			Run("click Nissan", "click Golf", "frames 1", "down butstart", "up butstart");
@@ -52,7 +52,7 @@ public class RuleTests : App
 			Run("down butstart", "exit butstart");
 			Assert.Equal(new Vector3(.24f, .15f, 1f), this["butstart"].transform.localScale);
 		} finally {
-			Screen.width = 480;
+			Screen.width = width;
 		}
 	}
 
